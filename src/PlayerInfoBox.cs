@@ -153,6 +153,7 @@ namespace CoH2RA {
             this.lblBulletin2.Name = "lblBulletin2";
             this.lblBulletin2.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin2.TabIndex = 6;
+            this.lblBulletin2.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
             // 
             // lblBulletin3
             // 
@@ -162,6 +163,7 @@ namespace CoH2RA {
             this.lblBulletin3.Name = "lblBulletin3";
             this.lblBulletin3.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin3.TabIndex = 7;
+            this.lblBulletin3.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
             // 
             // lblBulletin1
             // 
@@ -171,6 +173,7 @@ namespace CoH2RA {
             this.lblBulletin1.Name = "lblBulletin1";
             this.lblBulletin1.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin1.TabIndex = 5;
+            this.lblBulletin1.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
             // 
             // lblPlayerName
             // 
