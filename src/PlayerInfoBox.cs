@@ -75,7 +75,7 @@ namespace CoH2RA {
         /// already title-cased text, so it stops. "mechanized_assault" becomes "Mechanized
         /// Assault"; all-capital words keep their case.
         /// </summary>
-        private void lblCommander1_TextChanged(object sender, EventArgs e) {
+        private void lblBulletin_TextChanged(object sender, EventArgs e) {
             LabelControl lasender = (LabelControl) sender;
 
             var text = lasender.Text;
@@ -153,7 +153,7 @@ namespace CoH2RA {
             this.lblBulletin2.Name = "lblBulletin2";
             this.lblBulletin2.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin2.TabIndex = 6;
-            this.lblBulletin2.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
+            this.lblBulletin2.TextChanged += new System.EventHandler(this.lblBulletin_TextChanged);
             // 
             // lblBulletin3
             // 
@@ -163,7 +163,7 @@ namespace CoH2RA {
             this.lblBulletin3.Name = "lblBulletin3";
             this.lblBulletin3.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin3.TabIndex = 7;
-            this.lblBulletin3.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
+            this.lblBulletin3.TextChanged += new System.EventHandler(this.lblBulletin_TextChanged);
             // 
             // lblBulletin1
             // 
@@ -173,7 +173,7 @@ namespace CoH2RA {
             this.lblBulletin1.Name = "lblBulletin1";
             this.lblBulletin1.Size = new System.Drawing.Size(0, 14);
             this.lblBulletin1.TabIndex = 5;
-            this.lblBulletin1.TextChanged += new System.EventHandler(this.lblCommander1_TextChanged);
+            this.lblBulletin1.TextChanged += new System.EventHandler(this.lblBulletin_TextChanged);
             // 
             // lblPlayerName
             // 
