@@ -76,11 +76,11 @@ namespace CoH2RA {
         /// Assault"; all-capital words keep their case.
         /// </summary>
         private void lblBulletin_TextChanged(object sender, EventArgs e) {
-            LabelControl lasender = (LabelControl) sender;
+            LabelControl label = (LabelControl) sender;
 
-            var text = lasender.Text;
+            var text = label.Text;
             text = text.Replace('_', ' ');
-            lasender.Text = textInfo.ToTitleCase(text);
+            label.Text = textInfo.ToTitleCase(text);
         }
 
         private void picCOH2ORG_Click (object sender, EventArgs e) {
